@@ -46,7 +46,8 @@ namespace FenreVia
             MSG_QUERY_LAST_ERROR = 0x10,
             MSG_QUERY_LAST_ERROR_RESULT = 0x11,
             MSG_ANALOG_CONFIG = 0x12,
-            MSG_READ_ANALOG_CONFIG = 0x13
+            MSG_READ_ANALOG_CONFIG = 0x13,
+            MSP_SET_SIM = 0x14
         }
 
         /// <summary>
