@@ -7,6 +7,8 @@ would: 0xFF, type, length n, n bytes, then the sum of all bytes before it modulo
 each frame it gets and sends, in hex. Stop it with Ctrl+C; the link is removed on the way out.
 
     python3 modbus_device.py /dev/ttyUSB0 [--type 5] [--uid 0x0102030405060708] [--firmware 1.2.0]
+
+With --corrupt each reply goes out with its checksum off by one, as over a noisy line.
 """
 import argparse
 import os
@@ -113,6 +115,7 @@ def main():
     parser.add_argument("--firmware", type=version, default=[1, 2, 0], help="major.minor.patch")
     parser.add_argument("--component", type=version, default=[1, 0, 3],
                         help="component version, major.minor.patch")
+    parser.add_argument("--corrupt", action="store_true", help="send each reply with a wrong checksum")
     args = parser.parse_args()
 
     device = Device(args.type, args.uid, args.firmware, args.component)
@@ -132,6 +135,8 @@ def main():
                 print("<- " + received.hex(" "), flush=True)
                 reply = device.answer(received)
                 if reply is not None:
+                    if args.corrupt:
+                        reply = reply[:-1] + bytes([(reply[-1] + 1) & 0xFF])
                     print("-> " + reply.hex(" "), flush=True)
                     os.write(master, reply)
     except KeyboardInterrupt:

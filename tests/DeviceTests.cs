@@ -157,7 +157,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 Ui.NewWorkingDirectory();
-                using (Device device = new Device("--firmware 1.1.0"))
+                using (Device device = new Device("--firmware 1.1.10"))
                 using (MBSlaveProgrammerForm form = Ui.OpenForm(device.Port))
                 using (DialogCloser dialogs = new DialogCloser())
                 {

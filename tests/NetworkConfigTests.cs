@@ -71,13 +71,13 @@ namespace Tests
 
             config.RemoveCustomData("Pump's meter");
             Assert.Empty(config.GetCustomData("Pump's meter"));
+            string file = config.ProduceTempCurrentRtuFilename("00AB", "South");
+            Assert.Equal("00AB_bak.xml", file);
             Assert.True(config.HasChanges());
             config.RejectChanges();
             Assert.False(config.HasChanges());
             Assert.Single(config.GetCustomData("Pump's meter"));
 
-            string file = config.ProduceTempCurrentRtuFilename("00AB", "South");
-            Assert.Equal("00AB_bak.xml", file);
             NetworkConfig saved = create();
             saved.ReadConfig(file);
             Assert.Equal("South", saved.GetRtuView().Cast<DataRowView>().Single()["Name"]);
@@ -88,6 +88,7 @@ namespace Tests
             Assert.Equal(1, config.GetEndNodeCount("South"));
             config.CommitChanges();
             Assert.True(config.HasChanges());
+            Assert.ThrowsAny<IOException>(() => config.WriteConfig(Path.Combine("missing", "config.xml")));
         }
 
         [Fact]

@@ -52,6 +52,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ReplyWithBadChecksumIsReportedAsFailed()
+        {
+            Ui.Run(() =>
+            {
+                using (Device device = new Device("--corrupt"))
+                using (ManualResetEventSlim answered = new ManualResetEventSlim())
+                {
+                    bool? confirmed = null;
+                    NodeConfig nodeConfig = create((result, uid) => { confirmed = result; answered.Set(); });
+
+                    Assert.True(nodeConfig.ReadConfig(device.Port));
+                    Assert.True(answered.Wait(5000));
+                    Assert.False(confirmed);
+                    nodeConfig.ClosePort();
+                }
+            });
+        }
+
+        [Fact]
         public void BadChecksumIsRefusedAndReportedAsTheLastError()
         {
             Ui.Run(() =>

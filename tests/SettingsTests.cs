@@ -36,6 +36,7 @@ namespace Tests
             Settings.Set("Language", "de-DE");
             Assert.Equal("The connected device is not a Modbus slave input module.\nThe port is closed.",
                 new Localization().Get("MsgErrorSIM10MWrongDevice"));
+            Assert.Equal("", new Localization().Get("NoSuchKey"));
         }
 
         [Fact]

@@ -279,10 +279,9 @@ namespace MBSlaveProgrammer
                 toolStripProgressBar.Visible = false;
                 toolStripStatusLabel.Text = localization.Get("StatusReadingFWInfoOK");
 
-                // Concatenates the three version bytes as decimal digits, so 1.2.0 gives "120" and
-                // parses to 120. Two-digit parts shift the result: 1.10.0 gives 1100, which still
-                // passes the >= 120 checks below.
-                nodeVersion = int.Parse("" + nodeInformation[12] + nodeInformation[13] + nodeInformation[14]);
+                // One byte each for major, minor and patch, so 1.2.0 gives 0x010200 and 1.1.10 stays
+                // below it.
+                nodeVersion = (nodeInformation[12] << 16) | (nodeInformation[13] << 8) | nodeInformation[14];
 
                 // Only device type 5 continues to programming or reading settings. Any other type
                 // stops here and the port is closed.
@@ -293,9 +292,9 @@ namespace MBSlaveProgrammer
                     // programNode once they are acknowledged.
                     if (action == Action.CONFIGURE)
                     {
-                        // Firmware older than version 120 skips the analog step after a warning,
-                        // and only the main configuration is written.
-                        if (nodeVersion >= 120)
+                        // Firmware older than 1.2.0 skips the analog step after a warning, and
+                        // only the main configuration is written.
+                        if (nodeVersion >= 0x010200)
                         {
                             action = Action.CONFIGURE_ANALOG_INPUTS;
                             sendAnalogSettings();
@@ -310,7 +309,7 @@ namespace MBSlaveProgrammer
                     }
                     else
                     {
-                        if (nodeVersion >= 120)
+                        if (nodeVersion >= 0x010200)
                         {
                             // The 500 ms pause runs on the UI thread, which freezes the form. It
                             // gives the device time between the info reply and the next request.

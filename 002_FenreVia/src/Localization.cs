@@ -47,8 +47,9 @@ namespace FenreVia
                 str = resourceManager.GetString(s);
                 Thread.CurrentThread.CurrentUICulture = current;
             }
-            // Resource text marks line breaks with the two characters backslash and n. Each one is
-            // replaced by a real newline.
+            // A key with no entry gives an empty text. Resource text marks line breaks with the two
+            // characters backslash and n. Each one is replaced by a real newline.
+            str = str ?? "";
             if (str.Contains("\\n"))
             {
                 string[] strArray = str.Split(new string[] { "\\n" }, StringSplitOptions.None);

@@ -65,22 +65,19 @@ namespace FenreVia
 
         public void WriteConfig(string fileName)
         {
-            try
-            {
-                // Write errors are swallowed, so the caller is not told when saving fails.
-                configDataSet.WriteXml(fileName, XmlWriteMode.IgnoreSchema);
-            }
-            catch { }
+            // A write error reaches the caller. Once saved, committed changes no longer count.
+            configDataSet.WriteXml(fileName, XmlWriteMode.IgnoreSchema);
+            hasChanges = false;
         }
 
         public string ProduceTempCurrentRtuFilename(string extPanId, string rtuName)
         {
             string filename = extPanId + "_bak.xml";
             DataSet tempSet = new DataSet();
-            // Every pending edit is accepted here so the deletes below run on Unchanged rows. This
-            // also clears HasChanges on the live set, which RejectChanges can no longer undo.
-            configDataSet.AcceptChanges();
             tempSet = configDataSet.Copy();
+            // Every pending edit is accepted in the copy so the deletes below run on Unchanged
+            // rows. The live set keeps its pending changes.
+            tempSet.AcceptChanges();
             foreach (DataRow curr in tempSet.Tables["RTU"].Rows)
             {
                 if (curr["Name"].ToString() != rtuName)
@@ -382,7 +379,7 @@ namespace FenreVia
         public void CommitChanges()
         {
             // The flag keeps HasChanges true after AcceptChanges resets the DataSet's own
-            // tracking. Only a fresh ReadConfig clears it again.
+            // tracking. A fresh ReadConfig or a WriteConfig clears it again.
             hasChanges = true;
             configDataSet.AcceptChanges();
         }

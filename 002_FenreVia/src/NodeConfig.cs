@@ -331,6 +331,8 @@ namespace FenreVia
 
             if (onePacket)
             {
+                // Only a frame with the start byte and a matching checksum counts as one packet.
+                onePacket = false;
                 if (reply[0] == 0xFF)
                 {
                     if (read >= 4)
@@ -418,7 +420,8 @@ namespace FenreVia
             }
             else
             {
-                // Any incomplete read is reported through cnfCallback, whatever request was sent.
+                // Any incomplete or corrupt reply is reported through cnfCallback, whatever request
+                // was sent.
                 cnfCallback.Invoke(false, 0);
                 serialPort.Close();
             }
