@@ -39,16 +39,16 @@ namespace FenreVia
             nodesDataSet.ReadXmlSchema(nodesFile);
             localization = new Localization();
 
-            rtuTable = configDataSet.Tables["RTU"] as DataTable;
+            rtuTable = configDataSet.Tables["RTU"];
 
-            endNodeTable = configDataSet.Tables["Node"] as DataTable;
-            slaveIdRangesTable = configDataSet.Tables["SlaveIdRange"] as DataTable;
-            customDataTable = configDataSet.Tables["CustomData"] as DataTable;
-            ftpSettingsTable = configDataSet.Tables["FtpSettings"] as DataTable;
+            endNodeTable = configDataSet.Tables["Node"];
+            slaveIdRangesTable = configDataSet.Tables["SlaveIdRange"];
+            customDataTable = configDataSet.Tables["CustomData"];
+            ftpSettingsTable = configDataSet.Tables["FtpSettings"];
 
-            endNodeParametersTable = nodesDataSet.Tables["DataEntry"] as DataTable;
-            endNodeRegConfTable = nodesDataSet.Tables["RegisterConfiguration"] as DataTable;
-            endNodeTypesTable = nodesDataSet.Tables["NodeType"] as DataTable;
+            endNodeParametersTable = nodesDataSet.Tables["DataEntry"];
+            endNodeRegConfTable = nodesDataSet.Tables["RegisterConfiguration"];
+            endNodeTypesTable = nodesDataSet.Tables["NodeType"];
 
         }
 
@@ -73,8 +73,7 @@ namespace FenreVia
         public string ProduceTempCurrentRtuFilename(string extPanId, string rtuName)
         {
             string filename = extPanId + "_bak.xml";
-            DataSet tempSet = new DataSet();
-            tempSet = configDataSet.Copy();
+            DataSet tempSet = configDataSet.Copy();
             // Every pending edit is accepted in the copy so the deletes below run on Unchanged
             // rows. The live set keeps its pending changes.
             tempSet.AcceptChanges();
@@ -108,8 +107,7 @@ namespace FenreVia
 
         public DataView GetRtuView()
         {
-            DataView dataView = rtuTable.DefaultView;
-            return dataView;
+            return rtuTable.DefaultView;
         }
 
         public DataRow GetFtpSettings(string rtuName)
