@@ -60,10 +60,8 @@ namespace MBSlaveProgrammer
 
         public void initViews()
         {
-            string[] versionSplit = null;
-
             string[] delimeters = new string[] { "." };
-            versionSplit = System.Windows.Forms.Application.ProductVersion.Split(delimeters, StringSplitOptions.RemoveEmptyEntries);
+            string[] versionSplit = System.Windows.Forms.Application.ProductVersion.Split(delimeters, StringSplitOptions.RemoveEmptyEntries);
 
             version = versionSplit[0] + "." + versionSplit[1] + "." + versionSplit[2];
             build = versionSplit[3];
@@ -1177,7 +1175,7 @@ namespace MBSlaveProgrammer
 
             try
             {
-                uint tempUInt = uint.Parse(txtBox.Text, CultureInfo.InvariantCulture.NumberFormat);
+                uint.Parse(txtBox.Text, CultureInfo.InvariantCulture.NumberFormat);
             }
             catch
             {

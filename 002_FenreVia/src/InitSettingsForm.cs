@@ -39,7 +39,6 @@ namespace FenreVia
             Settings.Set("Language", "en-US");
             localization = new Localization();
             CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
-            Assembly assembly = Assembly.GetExecutingAssembly();
 
             //select default language
             string lang = "en-US";
