@@ -1368,7 +1368,7 @@ namespace MBSlaveProgrammer
                 e.Cancel = true;
                 box.BackColor = Color.Red;
                 MsgBox Dialog = new MsgBox();
-                Dialog.SetText(localization.Get("MsgErrorSlaveIdLimits") + " " + 1 + "-" + 255 + ".");
+                Dialog.SetText(localization.Get("MsgErrorSlaveIdLimits") + " " + Utils.MODBUS_REG_MIN + "-" + Utils.MODBUS_REG_MAX + ".");
                 Dialog.ShowDialog();
             }
             else
